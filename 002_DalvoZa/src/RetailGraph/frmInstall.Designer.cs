@@ -94,5 +94,6 @@ namespace RetailGraph
 
         private System.Windows.Forms.ProgressBar pbInstall;
         private System.Windows.Forms.Label lblProgress;
+        private AxWMPLib.AxWindowsMediaPlayer wmpIntro;
     }
 }

@@ -366,7 +366,7 @@ namespace RetailGraph
                 {
                     if (MultiUser)
                     {
-                        DataSource = Environment.MachineName + InstanceName;
+                        DataSource = Environment.MachineName + "\\" + InstanceName;
                         PasswordReq = true;
                     }
                     else
@@ -376,7 +376,7 @@ namespace RetailGraph
                 {
                     if (MultiUser)
                     {
-                        DataSource = Environment.MachineName + InstanceName;
+                        DataSource = Environment.MachineName + "\\" + InstanceName;
                         PasswordReq = true;
                     }
                     else
@@ -465,7 +465,7 @@ namespace RetailGraph
             {
                 StreamWriter oWriter;
                 oWriter = System.IO.File.CreateText(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\BrironexERP\\db.sys");
-                oWriter.WriteLine("<DB_SYS_KEY>");
+                oWriter.WriteLine("XX2589/SEY/2020==");
                 String sDataSource = GeneralClass.AESEncryption.Encrypt(DataSource);
                 String sDBName = GeneralClass.AESEncryption.Encrypt(DBName);
                 oWriter.WriteLine(sDataSource);
