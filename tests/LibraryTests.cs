@@ -160,6 +160,7 @@ namespace Tests
             Assert.Equal("pw", General.gblstrPassword);
             Assert.Equal("web", General.gblstrWebFolderName);
             Assert.True(General.gblflagIsWebLogMaintain);
+            Assert.True(General.gblflagIsTranLogMaintain);
             Assert.Equal(15, General.gblintWebTimeInterval);
 
             string[] rewritten = File.ReadAllLines(SysFile("db.sys"));
@@ -171,8 +172,32 @@ namespace Tests
             Assert.Equal("Shop", General.gblstrDBName);
             Assert.Equal("pw", General.gblstrPassword);
             Assert.True(General.gblflagIsWebLogMaintain);
+            Assert.True(General.gblflagIsTranLogMaintain);
             Assert.Equal(15, General.gblintWebTimeInterval);
             Assert.Equal("", General.gblstrLogDBName);
+        }
+
+        [Fact]
+        public void OldConsolidationFileReadsTheSameAfterItsRewrite()
+        {
+            File.WriteAllLines(SysFile("db.sys"), new[] { "XX2589/SEY/2020==", AESEncryption.Encrypt("HOST"), AESEncryption.Encrypt("Shop") });
+            File.WriteAllLines(SysFile("dbConsolidation.sys"), new[]
+            {
+                General.Encrypt("True"), "Data Source=HO;Initial Catalog=Up", General.Encrypt("True"), "Data Source=HO;Initial Catalog=Masters",
+                General.Encrypt("False"), "", General.Encrypt("False"), "", General.Encrypt("False"), "", General.Encrypt("False"), "",
+                General.Encrypt("False"), "", General.Encrypt("True"), ""
+            });
+
+            for (int pass = 0; pass < 2; pass++)
+            {
+                Read();
+                Assert.True(General.gblboolUploadOnline);
+                Assert.True(General.gblboolUploadOffline);
+                Assert.True(General.gblboolDownloadMVouchers);
+                Assert.Equal("Data Source=HO;Initial Catalog=Up", General.gblstrUploadOnlineConn);
+                Assert.Equal("Data Source=HO;Initial Catalog=Masters", General.gblstrDownloadMastersConn);
+            }
+            Assert.Equal("XX2589/SEY/2020==", File.ReadAllLines(SysFile("dbConsolidation.sys"))[0]);
         }
 
         [Fact]
@@ -266,7 +291,11 @@ namespace Tests
             Assert.True(General.IsDigit("0123"));
             Assert.False(General.IsDigit("12a"));
             Assert.False(General.IsDigit(""));
-            Assert.Equal("ab12 ", General.GetAlphaNum("a-b12"));
+            Assert.True(General.IsAlphaNumeric("ab12"));
+            Assert.True(General.IsAlphaNumeric("AZaz09"));
+            Assert.False(General.IsAlphaNumeric("ab-12"));
+            Assert.False(General.IsAlphaNumeric("a["));
+            Assert.Equal("ab12Z  ", General.GetAlphaNum("a-b12[Z"));
             Assert.Equal(2024L, General.GetNumber("FY-2024/"));
             Assert.Equal(18446744073709551615UL, General.GetNumberUInt("x18446744073709551615"));
             string data = "a,b,";
@@ -379,6 +408,7 @@ namespace Tests
             Assert.Equal(28, General.NoOfDays(2, 1900));
             Assert.Equal(30, General.NoOfDays(4, 2023));
             Assert.Equal("Sep", General.MonthName(9, true));
+            Assert.Equal("September", General.MonthName(9, false));
         }
 
         [Fact]

@@ -839,7 +839,7 @@ namespace SystemClass
                         objStreamWriter.WriteLine(AESEncryption.Encrypt(gblstrWebFTPUserName));
                         objStreamWriter.WriteLine(AESEncryption.Encrypt(gblstrWebFTPUserPwd));
                         objStreamWriter.WriteLine(AESEncryption.Encrypt(gblflagIsWebLogMaintain.ToString()));
-                        objStreamWriter.WriteLine("");
+                        objStreamWriter.WriteLine(AESEncryption.Encrypt(gblflagIsTranLogMaintain.ToString()));
                         objStreamWriter.WriteLine("");
                         objStreamWriter.WriteLine("");
                         objStreamWriter.WriteLine(AESEncryption.Encrypt(gblintWebTimeInterval.ToString()));
@@ -933,10 +933,11 @@ namespace SystemClass
                     if (!isEncryptNew)
                     {
                         StreamWriter objStreamWriter = File.CreateText(gblstrExecutableDir + "\\dbConsolidation.sys");
+                        objStreamWriter.WriteLine("XX2589/SEY/2020==");
                         objStreamWriter.WriteLine(AESEncryption.Encrypt(GeneralClass.BrironexConvert.ToString(gblboolUploadOnline)));
-                        objStreamWriter.WriteLine(AESEncryption.Encrypt(gblstrUploadOnlineConn));
+                        objStreamWriter.WriteLine(gblstrUploadOnlineConn);
                         objStreamWriter.WriteLine(AESEncryption.Encrypt(GeneralClass.BrironexConvert.ToString(gblboolUploadOffline)));
-                        objStreamWriter.WriteLine(AESEncryption.Encrypt(gblstrDownloadMastersConn));
+                        objStreamWriter.WriteLine(gblstrDownloadMastersConn);
                         objStreamWriter.WriteLine(AESEncryption.Encrypt(GeneralClass.BrironexConvert.ToString(gblboolUploadAllVouchers)));
                         objStreamWriter.WriteLine("");
                         objStreamWriter.WriteLine(AESEncryption.Encrypt(GeneralClass.BrironexConvert.ToString(gblboolUploadMvouchers)));
@@ -1770,7 +1771,7 @@ namespace SystemClass
             {
                 foreach (char charString in strString)
                 {
-                    if (!(charString >= '0' && charString <= '9'))
+                    if (!((charString >= '0' && charString <= '9') || (charString >= 'A' && charString <= 'Z') || (charString >= 'a' && charString <= 'z')))
                     {
                         return false;
                     }
@@ -1789,7 +1790,7 @@ namespace SystemClass
             for (i = 0; i < iLen; i++)
             {
                 chrVal = BrironexConvert.ToChar(cStr.Substring(i, 1));
-                if ((chrVal > 64 && chrVal < 92) || (chrVal > 96 && chrVal < 123) || (chrVal > 47 && chrVal < 58))
+                if ((chrVal > 64 && chrVal < 91) || (chrVal > 96 && chrVal < 123) || (chrVal > 47 && chrVal < 58))
                 {
                     strValue = strValue + chrVal;
                 }
@@ -2508,7 +2509,7 @@ namespace SystemClass
                         sMonth = "August";
                         break;
                     case 9:
-                        sMonth = "Sepetember";
+                        sMonth = "September";
                         break;
                     case 10:
                         sMonth = "October";
