@@ -30,7 +30,7 @@ namespace Tests
                 .Answer("frmSQLSelection", f => Click(f, "btnOK"))
                 .Answer("frmSQLSelection", f =>
                 {
-                    Ui.Control<TextBox>(f, "txtDBName").Text = "Demo";
+                    Ui.Control<TextBox>(f, "txtDBName").Text = "Sample";
                     Ui.Control<CheckBox>(f, "chkMultiUser").Checked = true;
                     Ui.Control<TextBox>(f, "txtInstanceName").Text = "DBHOST\\SQL";
                     Ui.Control<TextBox>(f, "txtDBUserID").Text = "dbuser";
@@ -42,6 +42,11 @@ namespace Tests
             {
                 install = new frmInstall();
                 Ui.Call(install, "Signup");
+                // The database package's download, which no setup server here answers, ends in its error.
+                while (ui.Messages.Count < 3)
+                {
+                    Application.DoEvents();
+                }
             });
 
             Assert.Equal(new[] { "frmSignup", "MessageBox", "frmSignup", "frmSQLSelection", "MessageBox", "frmSQLSelection" }, ui.Seen.GetRange(0, 6));
@@ -50,7 +55,8 @@ namespace Tests
             Assert.Equal("Distribution", Ui.Field(install, "BusinessType"));
             Assert.Equal("admin", Ui.Field(install, "UserName"));
             Assert.Equal("pw", Ui.Field(install, "Password"));
-            Assert.Equal("DistributionDemo", Ui.Field(install, "DBName"));
+            Assert.Equal("DistributionSample", Ui.Field(install, "DBName"));
+            File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "/DistributionSample.exe");
             Assert.Equal(true, Ui.Field(install, "MultiUser"));
             Assert.Equal(false, Ui.Field(install, "OnlyDesktop"));
             Assert.Equal(true, Ui.Field(install, "ExistingSQL"));
@@ -85,6 +91,7 @@ namespace Tests
             Assert.Equal("BrironexERP01012025101010", General.gblstrDBName);
             Assert.Equal(UID, General.gblstrUID);
             Assert.Equal(Password, General.gblstrPassword);
+            Directory.Delete(dir + "/BrironexERP", true);
         }
     }
 }

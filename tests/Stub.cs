@@ -3,29 +3,42 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 
 namespace Tests
 {
-    /// <summary>A stand-in program from stubs/, started under mono and stopped on Dispose.</summary>
+    /// <summary>A stand-in server from stubs/, started and waited for until its port takes connections, stopped on Dispose.</summary>
     public class Stub : IDisposable
     {
+        public static readonly string BinDir = AppDomain.CurrentDomain.BaseDirectory;
+        public static readonly string RepoDir = Path.GetFullPath(Path.Combine(BinDir, "../../../.."));
         private readonly Process Process;
 
-        public Stub(string Exe, string Arguments, string ReadyLine)
+        public Stub(string FileName, string Arguments, int Port)
         {
-            Process = System.Diagnostics.Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Exe) + "\" " + Arguments)
+            Process = Process.Start(new ProcessStartInfo(FileName, Arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            Process.BeginOutputReadLine();
+            Process.BeginErrorReadLine();
+            for (int i = 0; ; i++)
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            string line;
-            while ((line = Process.StandardOutput.ReadLine()) != null && !line.StartsWith(ReadyLine))
-            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", Port))
+                    {
+                        return;
+                    }
+                }
+                catch (SocketException) when (i < 100)
+                {
+                    Thread.Sleep(200);
+                }
             }
-            if (line == null)
-            {
-                throw new InvalidOperationException(Exe + " did not start");
-            }
+        }
+
+        /// <summary>A program of this folder run under mono.</summary>
+        public static Stub Mono(string Exe, string Arguments, int Port)
+        {
+            return new Stub("mono", "\"" + Path.Combine(BinDir, Exe) + "\" " + Arguments, Port);
         }
 
         public static int FreePort()

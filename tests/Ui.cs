@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -16,9 +17,24 @@ namespace Tests
     {
         public readonly List<string> Messages = new List<string>();
         public readonly List<string> Seen = new List<string>();
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
         private readonly HashSet<Form> Closed = new HashSet<Form>();
         private bool Pending;
         private readonly Dictionary<string, Queue<Action<Form>>> Answers = new Dictionary<string, Queue<Action<Form>>>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action work in Work.GetConsumingEnumerable())
+                {
+                    work();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
 
         public Ui Answer(string FormType, Action<Form> Answer)
         {
@@ -52,16 +68,42 @@ namespace Tests
             }
         }
 
-        /// <summary>Runs Body on a new STA thread with the answering timer going, and waits for it.</summary>
+        /// <summary>
+        /// Shows the main window and runs its messages until it is closed, or until Until holds, when
+        /// it closes it. Under Mono, Application.Run on a thread other than the first does not end
+        /// when Application.Exit closes the window.
+        /// </summary>
+        public static void Show(Form MainForm, Func<bool> Until = null)
+        {
+            MainForm.Show();
+            while (!MainForm.IsDisposed)
+            {
+                if (Until != null && Until())
+                {
+                    MainForm.Close();
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Runs Body on the one thread that all window code of the tests runs on, with the answering
+        /// timer going, and waits for it. One thread, as Mono's WinForms hands the completions of
+        /// asynchronous work to the first thread that used it.
+        /// </summary>
         public void Run(Action Body, int TimeoutSeconds = 60)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
                 {
                     timer.Tick += (s, e) => Tick();
                     timer.Start();
+                    ThreadExceptionEventHandler failed = (s, e) => error = e.Exception;
+                    Application.ThreadException += failed;
                     try
                     {
                         Body();
@@ -70,11 +112,11 @@ namespace Tests
                     {
                         error = ex;
                     }
+                    Application.ThreadException -= failed;
                 }
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeoutSeconds * 1000))
+            if (!done.Wait(TimeoutSeconds * 1000))
             {
                 throw new TimeoutException("Still waiting; seen: " + string.Join(", ", Seen) + "; messages: " + string.Join(" | ", Messages));
             }

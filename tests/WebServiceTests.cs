@@ -11,7 +11,7 @@ namespace Tests
     public class WebServiceTests : IDisposable
     {
         private readonly string DataDir = Stub.TempDir();
-        private readonly string Url = "http://localhost:" + Stub.FreePort() + "/wsGeneral.svc";
+        private readonly string Url;
         private readonly Stub Service;
 
         public WebServiceTests()
@@ -20,7 +20,9 @@ namespace Tests
             {
                 File.Copy(file, Path.Combine(DataDir, Path.GetFileName(file)));
             }
-            Service = new Stub("wsGeneral.exe", Url + " \"" + DataDir + "\"", "Listening");
+            int port = Stub.FreePort();
+            Url = "http://localhost:" + port + "/wsGeneral.svc";
+            Service = Stub.Mono("wsGeneral.exe", Url + " \"" + DataDir + "\"", port);
         }
 
         public void Dispose()

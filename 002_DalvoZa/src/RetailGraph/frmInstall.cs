@@ -303,13 +303,13 @@ namespace RetailGraph
                     {
                         if (Environment.Is64BitOperatingSystem)
                         {
-                            p.StartInfo = new ProcessStartInfo(sPath + "\\SQLEXPR_x64_ENU SP1", "/QS /configurationfile=" + sPath + "\\configurationfile2012.ini /IACCEPTSQLSERVERLICENSETERMS");
+                            p.StartInfo = new ProcessStartInfo(sPath + "\\SQLEXPR_x64_ENU SP1.exe", "/QS /configurationfile=" + sPath + "\\configurationfile2012.ini /IACCEPTSQLSERVERLICENSETERMS");
                         }
                         else
-                            p.StartInfo = new ProcessStartInfo(sPath + "\\SQLEXPR_x86_ENU SP1", "/QS /configurationfile=" + sPath + "\\configurationfile2012.ini /IACCEPTSQLSERVERLICENSETERMS");
+                            p.StartInfo = new ProcessStartInfo(sPath + "\\SQLEXPR_x86_ENU SP1.exe", "/QS /configurationfile=" + sPath + "\\configurationfile2012.ini /IACCEPTSQLSERVERLICENSETERMS");
                     }
                     else
-                        p.StartInfo = new ProcessStartInfo(sPath + "\\SQLServer2016-SSEI-Expr", "/QS /configurationfile=configurationfile.ini /IACCEPTSQLSERVERLICENSETERMS /SUPPRESSPRIVACYSTATEMENTNOTICE");
+                        p.StartInfo = new ProcessStartInfo(sPath + "\\SQLServer2016-SSEI-Expr.exe", "/QS /configurationfile=configurationfile.ini /IACCEPTSQLSERVERLICENSETERMS /SUPPRESSPRIVACYSTATEMENTNOTICE");
                     
                     p.StartInfo.UseShellExecute = true;
                     p.StartInfo.Verb = "runas";
