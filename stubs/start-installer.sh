@@ -2,8 +2,8 @@
 # Starts the installer here: builds, lays out the setup server's folder (setup-server.sh) in a new
 # run folder (or in $1), starts the setup server (Debian's python3-pyftpdlib, anonymous, port 21) and the SQL Server
 # stand-in (port 1433, log sqlserver.log), and runs a copy of DalvoZa.exe under Mono on the current
-# display, in a mount namespace whose /etc/hosts is stubs/hosts, so that the installer alone sees the
-# setup hosts at 127.0.0.1. Mono's registry for the run is kept in the run folder. What it started
+# display, in a mount namespace whose /etc/hosts is stubs/hosts (with this machine's name added), so
+# that the installer alone sees the setup hosts at 127.0.0.1. Mono's registry for the run is kept in the run folder. What it started
 # stops when the installer exits. Needs root (unshare, ports 21 and 1433).
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
@@ -21,4 +21,6 @@ sleep 2
 
 echo "Run folder: $run"
 cd "$run/installer"
-MONO_IOMAP=all MONO_REGISTRY_PATH="$run/registry" unshare -m sh -c 'mount --bind "$1" /etc/hosts && exec mono DalvoZa.exe' sh "$root/stubs/hosts"
+# stubs/hosts, and this machine's own name, as a named instance on it is reached by that name.
+{ cat "$root/stubs/hosts"; echo "127.0.0.1 $(hostname)"; } > "$run/hosts"
+MONO_IOMAP=all MONO_REGISTRY_PATH="$run/registry" unshare -m sh -c 'mount --bind "$1" /etc/hosts && exec mono DalvoZa.exe' sh "$run/hosts"
