@@ -153,28 +153,24 @@ namespace Tests
                 "", "", "", "", "", General.Encrypt("web"), "", "", General.Encrypt("True"), General.Encrypt("True"), "", "", "15"
             });
 
-            Read();
-            Assert.Equal("HOST\\SQLEXPRESS", General.gblstrServerName);
-            Assert.Equal("Shop", General.gblstrDBName);
-            Assert.Equal("sa", General.gblstrUID);
-            Assert.Equal("pw", General.gblstrPassword);
-            Assert.Equal("web", General.gblstrWebFolderName);
-            Assert.True(General.gblflagIsWebLogMaintain);
-            Assert.True(General.gblflagIsTranLogMaintain);
-            Assert.Equal(15, General.gblintWebTimeInterval);
+            // The first read takes the old form and rewrites the file; the second reads the new form.
+            for (int pass = 0; pass < 2; pass++)
+            {
+                Read();
+                Assert.Equal("HOST\\SQLEXPRESS", General.gblstrServerName);
+                Assert.Equal("Shop", General.gblstrDBName);
+                Assert.Equal("sa", General.gblstrUID);
+                Assert.Equal("pw", General.gblstrPassword);
+                Assert.Equal("web", General.gblstrWebFolderName);
+                Assert.True(General.gblflagIsWebLogMaintain);
+                Assert.True(General.gblflagIsTranLogMaintain);
+                Assert.Equal(15, General.gblintWebTimeInterval);
+                Assert.Equal("", General.gblstrLogDBName);
 
-            string[] rewritten = File.ReadAllLines(SysFile("db.sys"));
-            Assert.Equal("XX2589/SEY/2020==", rewritten[0]);
-            Assert.Equal("Shop", AESEncryption.Decrypt(rewritten[2]));
-
-            Read();
-            Assert.Equal("HOST\\SQLEXPRESS", General.gblstrServerName);
-            Assert.Equal("Shop", General.gblstrDBName);
-            Assert.Equal("pw", General.gblstrPassword);
-            Assert.True(General.gblflagIsWebLogMaintain);
-            Assert.True(General.gblflagIsTranLogMaintain);
-            Assert.Equal(15, General.gblintWebTimeInterval);
-            Assert.Equal("", General.gblstrLogDBName);
+                string[] rewritten = File.ReadAllLines(SysFile("db.sys"));
+                Assert.Equal("XX2589/SEY/2020==", rewritten[0]);
+                Assert.Equal("Shop", AESEncryption.Decrypt(rewritten[2]));
+            }
         }
 
         [Fact]
