@@ -46,6 +46,7 @@ namespace Tests
             Assert.Equal("BrironexERPWeb", General.gblstrDBName);
             Assert.Equal("websecret", General.gblstrPassword);
             Assert.True(General.gblflagIsTranLogMaintain);
+            Assert.Equal(new[] { "WebServices", Url }, File.ReadAllLines(dir + "\\db.sys"));
             Directory.Delete(dir, true);
         }
 

@@ -821,7 +821,7 @@ namespace SystemClass
                         gblstrLogDBName = gblstrImageDBName = "";
                     }
                     txtread.Close();
-                    if (!isEncryptNew)
+                    if (!isEncryptNew && !gblboolIsFromService)
                     {
                         StreamWriter objStreamWriter = File.CreateText(gblstrExecutableDir + "\\db.sys");
 
