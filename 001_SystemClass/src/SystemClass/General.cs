@@ -673,10 +673,11 @@ namespace SystemClass
         {
             try
             {
-                WebClient webClient = new WebClient();
-                webClient.OpenRead("http://www.google.com");
-
-                return true;
+                using (WebClient webClient = new WebClient())
+                using (webClient.OpenRead("http://www.google.com"))
+                {
+                    return true;
+                }
             }
             catch
             {
@@ -686,9 +687,9 @@ namespace SystemClass
 
         public static void GetDatabaseInfo(bool CreateNew = false)
         {
+            TextReader txtread = null;
             try
             {
-                TextReader txtread;
                 string ConString = "";
                 if (File.Exists(General.gblstrExecutableDir + "\\db.sys"))
                 {
@@ -956,6 +957,8 @@ namespace SystemClass
             }
             catch
             {
+                if (txtread != null)
+                    txtread.Close();
             }
         }
 
@@ -2097,6 +2100,8 @@ namespace SystemClass
             {
                 int startIndex = strRemainingExp.IndexOf('&') + 1;
                 int lengthToFind = strRemainingExp.IndexOf('&', startIndex) - startIndex;
+                if (lengthToFind < 0)
+                    break;
                 strCurrent = strRemainingExp.Substring(startIndex, lengthToFind).Replace('&', ' ').Trim();
                 strValue = "";
                 if (drData.Table.Columns.Contains(strCurrent))

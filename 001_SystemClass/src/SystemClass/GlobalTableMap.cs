@@ -481,6 +481,7 @@ namespace SystemClass
                         ds.Tables[0].Columns["Phone"].ColumnName = "Phone1";
                         ds.Tables[0].Columns["Mobile"].ColumnName = "Phone2";
                         ds.Tables[0].Columns["Crd Days"].ColumnName = "CreditDays";
+                        ds.Tables[0].Columns["Station Name"].ColumnName = "Station";
                         ds.Tables[0].Columns["Account ID"].ColumnName = "FKPostingID";
                         ds.Tables[0].Columns["Posting A/c"].ColumnName = "Account";
                         ds.Tables[0].Columns["Credit Limit"].ColumnName = "CreditLimit";
@@ -585,6 +586,7 @@ namespace SystemClass
                         ds.Tables[0].Columns["Employee ID"].ColumnName = "PKID";
                         ds.Tables[0].Columns["Employee"].ColumnName = "Employee";
                         ds.Tables[0].Columns["Station Name"].ColumnName = "Station";
+                        ds.Tables[0].Columns["Locality Name"].ColumnName = "Locality";
                         ds.Tables[0].Columns["Mobile"].ColumnName = "Phone1";
                         ds.Tables[0].Columns["Phone"].ColumnName = "Phone2";
                         ds.Tables[0].Columns["Qualification Name"].ColumnName = "Qualification";
@@ -706,7 +708,7 @@ namespace SystemClass
                         ds.Tables[0].Columns["Status"].ColumnName = "Status";
                         break;
                     case "tblAreaAllocation_Mas":
-                        ds.Tables[0].Columns["AreaAllocation ID"].ColumnName = "PKID";
+                        ds.Tables[0].Columns["AreaAllocation ID"].ColumnName = "PKAreaAllocationID";
                         // This must look up "DateFrom", the caption, and write "DateForm", the
                         // database spelling. Swapping the two would make the lookup fail.
                         ds.Tables[0].Columns["DateFrom"].ColumnName = "DateForm";
