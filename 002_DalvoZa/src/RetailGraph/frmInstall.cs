@@ -318,7 +318,7 @@ namespace RetailGraph
                 }
                 else
                 {
-                    p.StartInfo = new ProcessStartInfo(sPath + "\\SqlLocalDB.msi");
+                    p.StartInfo = new ProcessStartInfo(sPath + "\\sqllocaldb.msi");
                     p.Start();
                     p.WaitForExit();
                 }
