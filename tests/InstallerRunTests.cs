@@ -65,7 +65,7 @@ namespace Tests
                     Directory.Delete(Path.Combine(ExeDir, name), true);
                 }
             }
-            foreach (string name in new[] { "BrironexERP.sfx.exe", "configurationfile.ini", "configurationfile2012.ini", "RetailDemo.exe", "RetailDemo.Bak", "DistributionDemo.exe", "DistributionDemo.Bak", "SQLServer2016-SSEI-Expr.exe", "RetailMissing.exe" })
+            foreach (string name in new[] { "BrironexERP.sfx.exe", "configurationfile.ini", "configurationfile2012.ini", "RetailDemo.exe", "RetailDemo.Bak", "DistributionDemo.exe", "DistributionDemo.Bak", "SQLServer2016-SSEI-Expr.exe", "sqllocaldb.msi", "RetailMissing.exe" })
             {
                 File.Delete(Path.Combine(ExeDir, name));
             }
@@ -76,7 +76,7 @@ namespace Tests
             Ui.Control<Button>(form, Button).PerformClick();
         }
 
-        private static Ui Answers(string BusinessType, string Password, string DBName, bool MultiUser, string Instance)
+        private static Ui Answers(string BusinessType, string Password, string DBName, bool MultiUser, string Instance, bool OnlyDesktop = false)
         {
             return new Ui()
                 .Answer("frmSignup", f =>
@@ -90,6 +90,7 @@ namespace Tests
                 {
                     Ui.Control<TextBox>(f, "txtDBName").Text = DBName;
                     Ui.Control<CheckBox>(f, "chkMultiUser").Checked = MultiUser;
+                    Ui.Control<CheckBox>(f, "chkOnlyDesktop").Checked = OnlyDesktop;
                     Ui.Control<TextBox>(f, "txtInstanceName").Text = Instance;
                     Ui.Control<TextBox>(f, "txtDBUserID").Text = Instance == "" ? "" : "sa";
                     Ui.Control<TextBox>(f, "txtDBPassword").Text = Instance == "" ? "" : "pw";
@@ -173,6 +174,31 @@ namespace Tests
             Assert.Contains("@FilePath = " + ExeDir + "\\DistributionDemo.Bak", SqlLog());
             ReadDbSys();
             Assert.Equal(Environment.MachineName + "\\swilsqlexpress", General.gblstrServerName);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void SingleUserInstallsLocalDBWhenItsInstanceDoesNotStart(bool OnlyDesktop)
+        {
+            // An installed SqlLocalDB.exe that cannot start the instance.
+            string bin = Directory.CreateDirectory(Path.Combine(Dir, "bin")).FullName;
+            File.WriteAllText(Path.Combine(bin, "SqlLocalDB.exe"), "#!/bin/sh\necho 'The LocalDB instance does not exist.' >&2\nexit 1\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(bin, "SqlLocalDB.exe") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            Ui ui = Answers("Retail", "pw", "Demo", false, "", OnlyDesktop);
+            try
+            {
+                // Run until the restore, which goes on to (LocalDB)\..., a connection Mono's SqlClient can't make.
+                ui.Run(() => Ui.Show(new frmInstall(), () => File.Exists(ExeDir + "/RetailDemo.Bak")), 120);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+
+            Assert.True(File.Exists(ExeDir + "/sqllocaldb.msi"));
         }
 
         [Fact]

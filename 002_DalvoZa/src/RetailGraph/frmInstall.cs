@@ -248,6 +248,8 @@ namespace RetailGraph
                         string err = p.StandardError.ReadToEnd();
                         p.WaitForExit();
                         int code = p.ExitCode;
+                        if (code != 0)
+                            throw new Exception(err);
                     }
                     catch
                     {
@@ -267,7 +269,10 @@ namespace RetailGraph
                 {
                     try
                     {
-                        Process.Start("SqlLocalDB.exe", " start \"MSSQLLocalDB\"");
+                        Process p = Process.Start("SqlLocalDB.exe", " start \"MSSQLLocalDB\"");
+                        p.WaitForExit();
+                        if (p.ExitCode != 0)
+                            throw new Exception();
                     }
                     catch
                     {
