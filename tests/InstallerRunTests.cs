@@ -116,7 +116,7 @@ namespace Tests
             Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\NET Framework Setup", false);
             frmInstall install = null;
             string thanks = null;
-            Ui ui = Answers("Retail", "secret1", "Demo", false, "127.0.0.1," + SqlPort)
+            Ui ui = Answers("Retail", "my secret", "Demo", false, "127.0.0.1," + SqlPort)
                 .Answer("frmThankyou", f =>
                 {
                     thanks = Ui.Control<Label>(f, "lblThankyou").Text;
@@ -143,7 +143,7 @@ namespace Tests
             Assert.Contains("RESTORE FILELISTONLY FROM  DISK = @FilePath" + Environment.NewLine + "    @FilePath = " + ExeDir + "\\RetailDemo.Bak", log);
             Assert.True(File.Exists(ExeDir + "/RetailDemo.Bak"));
             Assert.Contains("-- login sa to " + restored + Environment.NewLine + "Insert Into tblEmpUser_Mas", log);
-            Assert.Contains("    @UserName = admin" + Environment.NewLine + "    @Pwd = " + AESEncryption.Encrypt("secret1"), log);
+            Assert.Contains("    @UserName = admin" + Environment.NewLine + "    @Pwd = " + AESEncryption.Encrypt("my secret"), log);
             Assert.Contains("Insert Into tblUserLoc_Lnk", log);
             Assert.Contains("Insert Into tblUserRole_Dtl", log);
             // 7: db.sys names the server and the restored database.
@@ -159,7 +159,7 @@ namespace Tests
             {
                 Thread.Sleep(200);
             }
-            Assert.Equal("admin secret1", File.ReadAllText(args).Trim());
+            Assert.Equal(new[] { "admin", "my secret" }, File.ReadAllLines(args));
         }
 
         [Fact]

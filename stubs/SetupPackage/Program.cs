@@ -6,7 +6,7 @@
 // - NDP472-KB4054530-x86-x64-AllOS-ENU.exe, the .NET 4.7.2 installer: records its release in the registry.
 // - SQLEXPR_x64_ENU SP1.exe, SQLEXPR_x86_ENU SP1.exe, SQLServer2016-SSEI-Expr.exe, sqllocaldb.msi, the
 //   SQL Server installers: record the instance named in their /configurationfile= in the registry.
-// - BrironexERP.exe, the installed program: records the arguments it was started with in BrironexERP.args.
+// - BrironexERP.exe, the installed program: records the arguments it was started with in BrironexERP.args, one a line.
 // - any other name, a database package: writes <its name>.Bak beside itself.
 using System;
 using System.IO;
@@ -59,7 +59,7 @@ namespace SetupPackage
                     }
                     break;
                 case "brironexerp.exe":
-                    File.AppendAllText(Path.ChangeExtension(self, ".args"), string.Join(" ", args) + Environment.NewLine);
+                    File.AppendAllText(Path.ChangeExtension(self, ".args"), string.Join(Environment.NewLine, args) + Environment.NewLine);
                     break;
                 default:
                     File.WriteAllText(Path.ChangeExtension(self, ".Bak"), "Backup of " + Path.GetFileNameWithoutExtension(self) + Environment.NewLine);

@@ -460,6 +460,7 @@ namespace RetailGraph
             objCmd.CommandText = "Insert Into tblUserRole_Dtl (FKUserID,FKRoleID)" +
             "Select (Select Max(PKUserID) From tblEmpUser_Mas), FKRoleID From tblUserRole_Dtl Where FKUSerID=1";
             objCmd.ExecuteNonQuery();
+            objConn.Close();
 
             CreateDBSys(DataSource, DBNameToAttach, PasswordReq);
         }
@@ -528,7 +529,7 @@ namespace RetailGraph
 
                 Process p = new Process();
                 p.StartInfo = new ProcessStartInfo(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\BrironexERP\\BrironexERP.exe");
-                p.StartInfo.Arguments = UserName + " " + Password;
+                p.StartInfo.Arguments = "\"" + UserName + "\" \"" + Password + "\"";
                 p.StartInfo.UseShellExecute = true;
                 p.StartInfo.Verb = "runas";
                 p.Start();
